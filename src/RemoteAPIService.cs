@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+using Newtonsoft.Json;
+
+namespace RemoteScan
+{
+    /// <summary>
+    /// Client for the company's web API: JSON over HTTP. A server that can't be reached, or that
+    /// answers with an error status, raises System.Net.WebException.
+    /// </summary>
+    public class RemoteAPIService
+    {
+        private readonly Uri _baseUri;
+
+        public RemoteAPIService(string url)
+        {
+            _baseUri = new Uri(url.TrimEnd('/') + "/");
+        }
+
+        /// <summary>
+        /// Returns null for an unknown station.
+        /// </summary>
+        public StationSettings GetStationSettings(int stationID)
+        {
+            return Send<StationSettings>("GET", "stations/" + stationID + "/settings", null);
+        }
+
+        public void UpdateStationSettings(StationSettings stationSettings)
+        {
+            Send<object>("PUT", "stations/" + stationSettings.stationID + "/settings", stationSettings);
+        }
+
+        /// <summary>
+        /// Returns an empty list for an unknown station.
+        /// </summary>
+        public List<string> GetClientList(int stationID)
+        {
+            return Send<List<string>>("GET", "stations/" + stationID + "/clients", null);
+        }
+
+        public string GetNewBatchNo(Batch batch)
+        {
+            return Send<string>("POST", "batches", batch);
+        }
+
+        public int GetBatchCharts(string batchNo, string clientID)
+        {
+            return Send<int>("GET", "batches/" + Uri.EscapeDataString(batchNo) + "/charts?clientID=" + Uri.EscapeDataString(clientID), null);
+        }
+
+        public void UpdateBatchCharts(Batch batch)
+        {
+            Send<object>("PUT", "batches/" + Uri.EscapeDataString(batch.batchNo) + "/charts", batch);
+        }
+
+        /// <summary>
+        /// Answers true when the server has stored both images of the chart.
+        /// </summary>
+        public async Task<bool> PostChartAsync(Chart chart)
+        {
+            using (WebClient client = NewClient())
+            {
+                string answer = await client.UploadStringTaskAsync(new Uri(_baseUri, "charts"), "POST", JsonConvert.SerializeObject(chart)).ConfigureAwait(false);
+                return JsonConvert.DeserializeObject<bool>(answer);
+            }
+        }
+
+        private T Send<T>(string method, string route, object body)
+        {
+            using (WebClient client = NewClient())
+            {
+                Uri uri = new Uri(_baseUri, route);
+                string answer = body == null ? client.DownloadString(uri) : client.UploadString(uri, method, JsonConvert.SerializeObject(body));
+                return JsonConvert.DeserializeObject<T>(answer);
+            }
+        }
+
+        private static WebClient NewClient()
+        {
+            WebClient client = new WebClient();
+            client.Encoding = Encoding.UTF8;
+            client.Headers[HttpRequestHeader.ContentType] = "application/json";
+            return client;
+        }
+    }
+}
