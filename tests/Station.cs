@@ -91,13 +91,29 @@ namespace RemoteScan.Tests
 
         public object Call(string method, params object[] args)
         {
-            return typeof(Form_RemoteScan).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(Form, args);
+            return typeof(Form_RemoteScan).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, args);
         }
 
-        public void Click(string button)
+        /// <summary>
+        /// Brings the button's tab to the front, as a user would, and clicks it.
+        /// </summary>
+        public void Click(string name)
         {
-            Get<Button>(button).PerformClick();
+            Button button = Get<Button>(name);
+            if (button.Parent is TabPage)
+            {
+                ((TabControl)button.Parent.Parent).SelectedTab = (TabPage)button.Parent;
+            }
+            button.PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Sends a window message straight to the form's WndProc.
+        /// </summary>
+        public void WndProc(int msg)
+        {
+            Call("WndProc", Message.Create(Form.Handle, msg, IntPtr.Zero, IntPtr.Zero));
         }
 
         public string Status(string batchNo)

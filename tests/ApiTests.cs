@@ -1,0 +1,86 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RemoteScan.Tests
+{
+    public class ApiTests
+    {
+        [Fact]
+        public void LoadShowsSeededStationAndClients()
+        {
+            using (Station station = new Station(1001))
+            {
+                station.Open();
+                Assert.Equal("1001", station.Get<Label>("L_StationID").Text);
+                Assert.Equal("North Clinic Scanning", station.Get<Label>("L_Name").Text);
+                Assert.Equal("North Wing", station.Get<Label>("L_Location").Text);
+                Assert.Equal(new[] { "CL100", "CL200" }, station.Get<ComboBox>("comboBox_ClientID").Items.Cast<string>());
+                Assert.Equal(station.Server.Url, station.Get<TextBox>("textBox_FTPSite").Text);
+                Assert.Equal("fi-7160", station.Get<TextBox>("tb_DefaultScanner").Text);
+                Assert.True(station.Get<Button>("button_ScanNow").Enabled);
+                Assert.Empty(station.Shown);
+            }
+        }
+
+        [Fact]
+        public void UnknownStationShowsErrorAndDisablesScanning()
+        {
+            using (Station station = new Station(4242))
+            {
+                station.Open();
+                Assert.Equal("ERROR", station.Get<Label>("L_Name").Text);
+                Assert.Equal("ERROR", station.Get<Label>("L_Email").Text);
+                Assert.False(station.Get<Button>("button_ScanNow").Enabled);
+                Assert.Empty(station.Get<ComboBox>("comboBox_ClientID").Items);
+            }
+        }
+
+        [Fact]
+        public void LeftoverBatchIsUploadedChartByChartAndCompletes()
+        {
+            using (Station station = new Station())
+            {
+                station.AddChart("0010012026120001001", new byte[] { 1, 2, 3 }, new byte[] { 4, 5 });
+                station.AddChart("0010012026120001002", new byte[] { 6, 7, 8 }, new byte[] { 9 });
+                station.Open();
+                Assert.Equal("Pending", station.Status("0010012026120001"));
+
+                station.Call("FTPTimer_Tick", null, null);
+                Station.Pump(() => station.Status("0010012026120001") == "Complete");
+                string charts = station.Server.ChartFolder;
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(charts, "0010012026120001001.jpg")));
+                Assert.Equal(new byte[] { 4, 5 }, File.ReadAllBytes(Path.Combine(charts, "0010012026120001001.jbac")));
+                Assert.Equal(new byte[] { 6, 7, 8 }, File.ReadAllBytes(Path.Combine(charts, "0010012026120001002.jpg")));
+                Assert.Equal(new byte[] { 9 }, File.ReadAllBytes(Path.Combine(charts, "0010012026120001002.jbac")));
+                Assert.Empty(Directory.GetFiles(station.Images));
+                Assert.Equal(1, station.Get<ProgressBar>("progressBar_Transfer").Value);
+            }
+        }
+
+        [Fact]
+        public void UploadTimesOutWhileServerIsDownAndResendCompletes()
+        {
+            using (Station station = new Station())
+            {
+                // One attempt, no pause: the first failure uses up the retries.
+                station.Server.Stations[1001].settings.ftpRetries = 1;
+                station.Server.Stations[1001].settings.ftpRetryTime = 0;
+                station.AddChart("0010012026120002001", new byte[] { 1 }, new byte[] { 2 });
+                station.Open();
+                station.Server.Stop();
+
+                station.Call("FTPTimer_Tick", null, null);
+                Station.Pump(() => station.Status("0010012026120002") == "Timed Out");
+                Assert.Equal(2, Directory.GetFiles(station.Images).Length);
+
+                station.NewServer();
+                station.RowMenu("0010012026120002", "mi_resendBatch");
+                Station.Pump(() => station.Status("0010012026120002") == "Complete");
+                Assert.True(File.Exists(Path.Combine(station.Server.ChartFolder, "0010012026120002001.jbac")));
+                Assert.Empty(Directory.GetFiles(station.Images));
+            }
+        }
+    }
+}
