@@ -239,7 +239,7 @@ namespace RemoteScan
 
                 if (intScannedImages != jpgFilesCount)
                 {
-                    MessageBox.Show(string.Format("Error saving charts. Expected {0} charts but recieved only {1}.", batch.chartsScanned, jpgFilesCount));
+                    MessageBox.Show(string.Format("Error saving charts. Expected {0} charts but recieved only {1}.", intScannedImages, jpgFilesCount));
                 }
 
                 // A scan that returns zero images adds no progress row, leaves the server count

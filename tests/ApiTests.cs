@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -80,6 +81,48 @@ namespace RemoteScan.Tests
                 Station.Pump(() => station.Status("0010012026120002") == "Complete");
                 Assert.True(File.Exists(Path.Combine(station.Server.ChartFolder, "0010012026120002001.jbac")));
                 Assert.Empty(Directory.GetFiles(station.Images));
+            }
+        }
+
+        [Fact]
+        public void ScheduleHoldsUploadsOutsideItsWindow()
+        {
+            using (Station station = new Station())
+            {
+                station.AddChart("0010012026120003001", new byte[] { 1 }, new byte[] { 2 });
+                station.Open();
+                station.Get<CheckBox>("checkBox_UseSchedule").Checked = true;
+                station.Get<MaskedTextBox>("mskStartTime").Text = DateTime.Now.AddHours(1).ToString("HH:mm");
+                station.Get<MaskedTextBox>("mskEndTime").Text = DateTime.Now.AddHours(2).ToString("HH:mm");
+                station.Call("FTPTimer_Tick", null, null);
+                Assert.Equal("Pending", station.Status("0010012026120003"));
+
+                station.Get<MaskedTextBox>("mskStartTime").Text = "00:00";
+                station.Get<MaskedTextBox>("mskEndTime").Text = "23:59";
+                station.Call("FTPTimer_Tick", null, null);
+                Station.Pump(() => station.Status("0010012026120003") == "Complete");
+            }
+        }
+
+        [Fact]
+        public void RemoveTakesRowOffAndMovesLaterRowsUp()
+        {
+            using (Station station = new Station())
+            {
+                station.AddChart("0010012026120004001", new byte[] { 1 }, new byte[] { 2 });
+                station.AddChart("0010012026120005001", new byte[] { 1 }, new byte[] { 2 });
+                station.Open();
+                TableLayoutPanel table = station.Get<TableLayoutPanel>("tableLayoutPanel_Transfer");
+                Control first = table.GetControlFromPosition(0, 1);
+                string firstBatch = first.Tag.ToString(), lastBatch = firstBatch.EndsWith("4") ? "0010012026120005" : "0010012026120004";
+                int rows = table.RowCount, lastRow = table.GetRow(table.Controls.Find("LBatch_" + lastBatch, false)[0]);
+
+                station.RowMenu(firstBatch, "mi_removeBatch");
+                Assert.False(station.Get<ToolStripMenuItem>("mi_resendBatch").Available);
+                Assert.Null(station.Status(firstBatch));
+                Assert.Equal(lastRow - 1, table.GetRow(table.Controls.Find("LStatus_" + lastBatch, false)[0]));
+                Assert.Equal(rows - 1, table.RowCount);
+                Assert.Equal(4, Directory.GetFiles(station.Images).Length);
             }
         }
     }
