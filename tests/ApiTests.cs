@@ -65,9 +65,8 @@ namespace RemoteScan.Tests
         {
             using (Station station = new Station())
             {
-                // One attempt, no pause: the first failure uses up the retries.
+                // One attempt: the first failure uses up the retries.
                 station.Server.Stations[1001].settings.ftpRetries = 1;
-                station.Server.Stations[1001].settings.ftpRetryTime = 0;
                 station.AddChart("0010012026120002001", new byte[] { 1 }, new byte[] { 2 });
                 station.Open();
                 station.Server.Stop();

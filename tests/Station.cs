@@ -68,6 +68,8 @@ namespace RemoteScan.Tests
             foreach (ApiServer.Station s in Server.Stations.Values)
             {
                 s.settings.ftpSite = Server.Url;
+                // No pause between upload retries, so a failing upload fails fast.
+                s.settings.ftpRetryTime = 0;
             }
             if (start)
             {
