@@ -12,17 +12,7 @@ namespace RemoteScan.Tests
         {
             using (Station station = new Station(0))
             {
-                station.Answer = box =>
-                {
-                    TextBox input = Station.All(box).OfType<TextBox>().FirstOrDefault();
-                    if (input == null)
-                    {
-                        return false;
-                    }
-                    input.Text = "1001";
-                    ((Button)box.AcceptButton).PerformClick();
-                    return true;
-                };
+                station.Answer = box => Type(box, "1001");
                 station.Open();
                 Assert.Single(station.Shown);
                 Assert.Equal("1001", station.Get<Label>("L_StationID").Text);
@@ -35,6 +25,38 @@ namespace RemoteScan.Tests
                 Assert.Single(station.Shown);
                 Assert.Equal("1001", station.Get<Label>("L_StationID").Text);
             }
+        }
+
+        [Fact]
+        public void StationIdZeroExits()
+        {
+            using (Station station = new Station(0))
+            {
+                station.Answer = box => Type(box, "0");
+                station.Open();
+                Assert.True(station.Form.IsDisposed);
+                // The exit's FormClosing showed a tray balloon; under Mono it is left to a
+                // finalizer that stalls the test domain's unload, so the icon is disposed here.
+                station.Get<NotifyIcon>("IniSysTray").Dispose();
+                AppSettings saved = new AppSettings();
+                saved.Load();
+                Assert.Equal(0, saved.StationID);
+            }
+        }
+
+        /// <summary>
+        /// Answers the station ID prompt.
+        /// </summary>
+        private static bool Type(Form box, string text)
+        {
+            TextBox input = Station.All(box).OfType<TextBox>().FirstOrDefault();
+            if (input == null)
+            {
+                return false;
+            }
+            input.Text = text;
+            ((Button)box.AcceptButton).PerformClick();
+            return true;
         }
 
         [Fact]
