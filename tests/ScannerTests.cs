@@ -49,7 +49,8 @@ namespace RemoteScan.Tests
             {
                 string batchNo = "0010012026110001";
                 station.Server.Batches.Add(batchNo, new Batch { batchNo = batchNo, stationID = 1001, clientID = "CL100", chartsScanned = 3 });
-                for (int chart = 1; chart <= 3; chart++)
+                // Chart 3 is missing from the folder, so the count of files falls one short.
+                for (int chart = 1; chart <= 2; chart++)
                 {
                     station.AddChart(batchNo + chart.ToString("000"), new byte[] { 1 }, new byte[] { 2 });
                 }
@@ -71,6 +72,7 @@ namespace RemoteScan.Tests
                 Assert.True(File.Exists(Path.Combine(station.Images, batchNo + "004.jpg")));
                 Assert.True(File.Exists(Path.Combine(station.Images, batchNo + "004.jbac")));
                 Assert.Equal(4, station.Server.Batches[batchNo].chartsScanned);
+                Assert.Contains("Error saving charts. Expected 4 charts but recieved only 3.", station.Shown);
                 Assert.Equal("You scanned 4  charts \r\n\r\n Your batch number is " + batchNo, station.Shown.Last());
                 string sample = File.ReadAllText(Drivers + "Fjtwain/FTS/SAMPLE00.FTS");
                 Assert.Contains("InitialCount=4", sample);

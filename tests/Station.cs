@@ -56,6 +56,9 @@ namespace RemoteScan.Tests
             new AppSettings { StationID = stationID, FileLocation = Images, StartTime = "00:00", EndTime = "23:59", ApiUrl = Server.Url }.Save();
             modalTimer.Tick += AnswerModals;
             modalTimer.Start();
+            // Mono posts Application.Exit's quit message to the thread that opened the first
+            // window; it is taken off that thread's queue here, before it can end a dialog.
+            Application.DoEvents();
         }
 
         /// <summary>
