@@ -25,7 +25,7 @@ namespace RemoteScan
         /// </summary>
         public StationSettings GetStationSettings(int stationID)
         {
-            return Send<StationSettings>("GET", "stations/" + stationID + "/settings", null);
+            return Get<StationSettings>("stations/" + stationID + "/settings");
         }
 
         public void UpdateStationSettings(StationSettings stationSettings)
@@ -38,7 +38,7 @@ namespace RemoteScan
         /// </summary>
         public List<string> GetClientList(int stationID)
         {
-            return Send<List<string>>("GET", "stations/" + stationID + "/clients", null);
+            return Get<List<string>>("stations/" + stationID + "/clients");
         }
 
         public string GetNewBatchNo(Batch batch)
@@ -48,7 +48,7 @@ namespace RemoteScan
 
         public int GetBatchCharts(string batchNo, string clientID)
         {
-            return Send<int>("GET", "batches/" + Uri.EscapeDataString(batchNo) + "/charts?clientID=" + Uri.EscapeDataString(clientID), null);
+            return Get<int>("batches/" + Uri.EscapeDataString(batchNo) + "/charts?clientID=" + Uri.EscapeDataString(clientID));
         }
 
         public void UpdateBatchCharts(Batch batch)
@@ -68,13 +68,19 @@ namespace RemoteScan
             }
         }
 
+        private T Get<T>(string route)
+        {
+            using (WebClient client = NewClient())
+            {
+                return JsonConvert.DeserializeObject<T>(client.DownloadString(new Uri(_baseUri, route)));
+            }
+        }
+
         private T Send<T>(string method, string route, object body)
         {
             using (WebClient client = NewClient())
             {
-                Uri uri = new Uri(_baseUri, route);
-                string answer = body == null ? client.DownloadString(uri) : client.UploadString(uri, method, JsonConvert.SerializeObject(body));
-                return JsonConvert.DeserializeObject<T>(answer);
+                return JsonConvert.DeserializeObject<T>(client.UploadString(new Uri(_baseUri, route), method, JsonConvert.SerializeObject(body)));
             }
         }
 
