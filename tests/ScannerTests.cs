@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,11 +12,26 @@ namespace RemoteScan.Tests
         private const string Drivers = "C:/ProgramData/Fujitsu/";
 
         [Fact]
-        public void ScanNowSavesNewBatchAndQueuesIt()
+        public void ScanNowSavesNewBatchIntoDefaultFolderAndUploadsIt()
         {
             using (Station station = new Station())
             {
+                // appSet.xml made afresh from the shipped defaults, but for the station and the API.
+                File.Delete(Path.Combine(Path.GetDirectoryName(Application.UserAppDataPath), "appSet.xml"));
+                XmlConfigManager config = new XmlConfigManager();
+                config.WriteConfig("StationID", "1001");
+                config.WriteConfig("ApiUrl", station.Server.Url);
+                string images = config.ReadConfig("FileLocation");
+                if (Directory.Exists(images))
+                {
+                    Directory.Delete(images, true);
+                }
                 station.AddSource("fi-7160", 6);
+                // The last back is a 2-colour page, as a black-and-white scanner feeds it.
+                using (Bitmap page = new Bitmap(40, 60, PixelFormat.Format1bppIndexed))
+                {
+                    page.Save(Path.Combine(station.Root, "sources", "fi-7160", "page05.png"), ImageFormat.Png);
+                }
                 station.Open();
                 station.Get<ComboBox>("comboBox_ClientID").SelectedItem = "CL200";
                 station.Click("button_ScanNow");
@@ -25,12 +41,12 @@ namespace RemoteScan.Tests
                 Assert.Equal(3, station.Server.Batches[batchNo].chartsScanned);
                 Assert.Equal("CL200", station.Server.Batches[batchNo].clientID);
                 Assert.Equal(new[] { "001.jbac", "001.jpg", "002.jbac", "002.jpg", "003.jbac", "003.jpg" },
-                    Directory.GetFiles(station.Images).Select(f => Path.GetFileName(f).Replace(batchNo, "")).OrderBy(f => f));
+                    Directory.GetFiles(images).Select(f => Path.GetFileName(f).Replace(batchNo, "")).OrderBy(f => f));
                 Assert.Equal("Pending", station.Status(batchNo));
-                Assert.Contains("You scanned 3  charts \r\n\r\n Your batch number is " + batchNo, station.Shown);
+                Assert.Equal(new[] { "You scanned 3  charts \r\n\r\n Your batch number is " + batchNo }, station.Shown);
                 // Fronts stay in colour, backs are grey.
-                using (Bitmap front = new Bitmap(Path.Combine(station.Images, batchNo + "001.jpg")))
-                using (Bitmap back = new Bitmap(Path.Combine(station.Images, batchNo + "001.jbac")))
+                using (Bitmap front = new Bitmap(Path.Combine(images, batchNo + "001.jpg")))
+                using (Bitmap back = new Bitmap(Path.Combine(images, batchNo + "001.jbac")))
                 {
                     Color f = front.GetPixel(20, 30), b = back.GetPixel(20, 30);
                     Assert.True(f.R - f.B > 100);
@@ -39,6 +55,11 @@ namespace RemoteScan.Tests
                 // The default chart size picks its template, untouched with the endorser off.
                 Assert.Equal(File.ReadAllText("Templates/TEMPLATE_11.FTS"), File.ReadAllText(Drivers + "Fjtwain/FTS/SAMPLE00.FTS"));
                 Assert.Equal(File.ReadAllText("Templates/FTSLISTS.ini"), File.ReadAllText(Drivers + "Fjtwain/FTS/FTSLISTS.ini"));
+
+                station.Call("FTPTimer_Tick", null, null);
+                Station.Pump(() => station.Status(batchNo) == "Complete");
+                Assert.Empty(Directory.GetFiles(images));
+                Assert.True(File.Exists(Path.Combine(station.Server.ChartFolder, batchNo + "003.jbac")));
             }
         }
 

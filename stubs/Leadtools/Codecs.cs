@@ -45,10 +45,16 @@ namespace Leadtools.Codecs
             {
                 throw new ArgumentException("JPEG is saved at 24 or 8 bits per pixel.", "bitsPerPixel");
             }
-            using (Bitmap bitmap = image.Bitmap.Clone(new Rectangle(Point.Empty, image.Bitmap.Size), PixelFormat.Format24bppRgb))
+            // The page is drawn onto a new 24-bit bitmap, so palette and 1-bit pages save as well.
+            using (Bitmap bitmap = new Bitmap(image.Bitmap.Width, image.Bitmap.Height, PixelFormat.Format24bppRgb))
             using (EncoderParameters parameters = new EncoderParameters(1))
             using (FileStream stream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             {
+                bitmap.SetResolution(image.Bitmap.HorizontalResolution, image.Bitmap.VerticalResolution);
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                {
+                    graphics.DrawImage(image.Bitmap, new Rectangle(Point.Empty, bitmap.Size));
+                }
                 if (bitsPerPixel == 8)
                 {
                     ToGrey(bitmap);
