@@ -62,6 +62,10 @@ namespace RemoteScan
                 }
                 appSettings.StationID = getStationID();
                 appSettings.Save();
+                if (IsDisposed)
+                {
+                    return;
+                }
 
                 checkBox_UseSchedule.Checked = appSettings.UseSchedule;
                 mskEndTime.Text = appSettings.EndTime;
@@ -159,11 +163,11 @@ namespace RemoteScan
                 {
                     stationInput = Interaction.InputBox("Please enter your new Station ID, if you do not have a Station ID please contact Prochart Support.\n\n Type 0 to exit the program and set the Station ID at a later time.", "Set Station ID", "", 100, 100);
                 }
-                // Entering 0 exits the application. Any other value is saved at once, so the
-                // prompt isn't repeated on the next start.
+                // Entering 0 exits the application: disposing the main form ends its message loop
+                // without the FormClosing that hides it to the tray, and Load stops. Any other
+                // value is saved at once, so the prompt isn't repeated on the next start.
                 if (StationID == 0)
                 {
-                    Application.Exit();
                     this.Dispose();
                 }
                 else
@@ -188,9 +192,6 @@ namespace RemoteScan
             int StartingChart = 1;
             int intScannedImages = 0;
             bool chk_Rescan = checkBox_Rescan.Checked;
-            // This parse runs before the try block, so L_StationID must already show a numeric ID.
-            // Neither its designer text nor the empty text set by LoadClientList is numeric.
-            Batch batch = new Batch() { stationID = Int32.Parse(L_StationID.Text), clientID = comboBox_ClientID.Text, comment = textBox_Comments.Text, prodMonth = dateTimePicker_ProductionMonth.Value.Month, prodYear = dateTimePicker_ProductionMonth.Value.Year };
             if (comboBox_ClientID.Text == "")
             {
                 MessageBox.Show("Please select a client.");
@@ -213,6 +214,9 @@ namespace RemoteScan
 
             try
             {
+                // Built after the checks, inside the try: L_StationID holds a number once clients
+                // are listed.
+                Batch batch = new Batch() { stationID = Int32.Parse(L_StationID.Text), clientID = comboBox_ClientID.Text, comment = textBox_Comments.Text, prodMonth = dateTimePicker_ProductionMonth.Value.Month, prodYear = dateTimePicker_ProductionMonth.Value.Year };
                 //Set batch
                 if (chk_Rescan)
                 {
@@ -232,7 +236,10 @@ namespace RemoteScan
                 CopyDefaultConfig(tb_DefaultScanner.Text, batch.batchNo, StartingChart, comboBox_ChartSize.Text);//Update the default config before beginning scan
                 _scanner.Shutdown();
                 _scanner.Startup();
-                intScannedImages = _scanner.Scan(checkBox_ViewScanner.Checked, batch.batchNo, appSettings.FileLocation, StartingChart);
+                // Scan returns the last chart number; this pass scanned the charts from
+                // StartingChart on.
+                int lastChart = _scanner.Scan(checkBox_ViewScanner.Checked, batch.batchNo, appSettings.FileLocation, StartingChart);
+                intScannedImages = lastChart - StartingChart + 1;
                 // Any .jpg whose name contains the batch number is counted. That includes files
                 // from an earlier pass of the same batch that are still in the folder.
                 int jpgFilesCount = Directory.GetFiles(appSettings.FileLocation, "*" + batch.batchNo + "*.jpg").Length;
@@ -246,11 +253,11 @@ namespace RemoteScan
                 // alone and shows no summary.
                 if (intScannedImages != 0)
                 {
-                    // The server count is only ever raised, never lowered. On a rescan it starts
-                    // from the count GetBatchCharts returned.
-                    if (intScannedImages > batch.chartsScanned)
+                    // The server count is only ever raised, never lowered, to the last chart
+                    // number. On a rescan it starts from the count GetBatchCharts returned.
+                    if (lastChart > batch.chartsScanned)
                     {
-                        batch.chartsScanned = intScannedImages;
+                        batch.chartsScanned = lastChart;
                         api.UpdateBatchCharts(batch);
                     }
 
@@ -415,9 +422,6 @@ namespace RemoteScan
                     L_Phone.Text = form_Registration.textBox_Phone.Text;
                     L_Email.Text = form_Registration.textBox_Email.Text;
                     L_Location.Text = form_Registration.textBox_Location.Text;
-                    // LoadClientList appends, so the list is cleared before it is reloaded for the
-                    // new station.
-                    comboBox_ClientID.Items.Clear();
                     LoadClientList();
                 }
             }
@@ -499,12 +503,13 @@ namespace RemoteScan
         #region Client functions
 
         /// <summary>
-        /// Appends to the combo box without clearing it. An empty list disables Scan Now and marks
-        /// the station labels as ERROR.
+        /// Replaces the combo box's clients. An empty list disables Scan Now and marks the station
+        /// labels as ERROR.
         /// </summary>
         public void LoadClientList()
         {
             List<string> clientsListString = api.GetClientList(appSettings.StationID);
+            comboBox_ClientID.Items.Clear();
             if (clientsListString.Count == 0)
             {
                 button_ScanNow.Enabled = false;
@@ -782,13 +787,12 @@ namespace RemoteScan
         {
             try
             {
-                // Both times are parsed before the schedule check. An unparsable time therefore
-                // skips uploads on that tick even when the schedule is off, and the exception is
-                // only logged.
-                DateTime dtEnd = DateTime.Parse(mskEndTime.Text);
-                DateTime dtStart = DateTime.Parse(mskStartTime.Text);
+                // The times are parsed only when the schedule is used. An unparsable time then
+                // skips uploads on that tick, and the exception is only logged.
                 if (checkBox_UseSchedule.Checked)
                 {
+                    DateTime dtEnd = DateTime.Parse(mskEndTime.Text);
+                    DateTime dtStart = DateTime.Parse(mskStartTime.Text);
                     // Parsed "HH:mm" values fall on today's date, and both bounds are inclusive. A
                     // window that crosses midnight, such as 22:00 to 06:00, has its start after
                     // its end and never matches.

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +23,10 @@ namespace RemoteScan.Tests
                 Assert.Equal("fi-7160", station.Get<TextBox>("tb_DefaultScanner").Text);
                 Assert.True(station.Get<Button>("button_ScanNow").Enabled);
                 Assert.Empty(station.Shown);
+
+                station.Click("button_TestConnections");
+                station.Click("button_TestConnections");
+                Assert.Equal(new[] { "CL100", "CL200" }, station.Get<ComboBox>("comboBox_ClientID").Items.Cast<string>());
             }
         }
 
@@ -88,18 +93,30 @@ namespace RemoteScan.Tests
         {
             using (Station station = new Station())
             {
-                station.AddChart("0010012026120003001", new byte[] { 1 }, new byte[] { 2 });
+                string[] batches = { "0010012026120003", "0010012026120006" };
+                station.AddChart(batches[0] + "001", new byte[] { 1 }, new byte[] { 2 });
+                station.AddChart(batches[1] + "001", new byte[] { 1 }, new byte[] { 2 });
                 station.Open();
+                Func<int> complete = () => batches.Count(b => station.Status(b) == "Complete");
                 station.Get<CheckBox>("checkBox_UseSchedule").Checked = true;
                 station.Get<MaskedTextBox>("mskStartTime").Text = DateTime.Now.AddHours(1).ToString("HH:mm");
                 station.Get<MaskedTextBox>("mskEndTime").Text = DateTime.Now.AddHours(2).ToString("HH:mm");
                 station.Call("FTPTimer_Tick", null, null);
-                Assert.Equal("Pending", station.Status("0010012026120003"));
+                Assert.Equal(new[] { "Pending", "Pending" }, batches.Select(station.Status));
 
                 station.Get<MaskedTextBox>("mskStartTime").Text = "00:00";
                 station.Get<MaskedTextBox>("mskEndTime").Text = "23:59";
                 station.Call("FTPTimer_Tick", null, null);
-                Station.Pump(() => station.Status("0010012026120003") == "Complete");
+                Station.Pump(() => complete() == 1);
+                station.Get<Thread>("Ftpthread").Join();
+
+                // With the schedule off, a start time cleared by its check holds nothing back.
+                station.Get<CheckBox>("checkBox_UseSchedule").Checked = false;
+                station.Get<MaskedTextBox>("mskStartTime").Text = "99:99";
+                station.Call("mskStartTime_Leave", null, null);
+                Assert.Equal("Inavlid date format.", station.Shown.Last());
+                station.Call("FTPTimer_Tick", null, null);
+                Station.Pump(() => complete() == 2);
             }
         }
 

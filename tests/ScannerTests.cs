@@ -68,14 +68,10 @@ namespace RemoteScan.Tests
         {
             using (Station station = new Station())
             {
+                // Charts 1 to 3 were scanned and uploaded before.
                 string batchNo = "0010012026110001";
                 station.Server.Batches.Add(batchNo, new Batch { batchNo = batchNo, stationID = 1001, clientID = "CL100", chartsScanned = 3 });
-                // Chart 3 is missing from the folder, so the count of files falls one short.
-                for (int chart = 1; chart <= 2; chart++)
-                {
-                    station.AddChart(batchNo + chart.ToString("000"), new byte[] { 1 }, new byte[] { 2 });
-                }
-                station.AddSource("fi-7160", 2);
+                station.AddSource("fi-7160", 6);
                 station.Open();
                 station.Get<ComboBox>("comboBox_ClientID").SelectedItem = "CL100";
                 station.Get<CheckBox>("chkEnableImprinter").Checked = true;
@@ -90,15 +86,31 @@ namespace RemoteScan.Tests
 
                 station.Get<TextBox>("textBox_StartingChart").Text = "4";
                 station.Click("button_ScanNow");
-                Assert.True(File.Exists(Path.Combine(station.Images, batchNo + "004.jpg")));
-                Assert.True(File.Exists(Path.Combine(station.Images, batchNo + "004.jbac")));
-                Assert.Equal(4, station.Server.Batches[batchNo].chartsScanned);
-                Assert.Contains("Error saving charts. Expected 4 charts but recieved only 3.", station.Shown);
-                Assert.Equal("You scanned 4  charts \r\n\r\n Your batch number is " + batchNo, station.Shown.Last());
+                Assert.Equal(new[] { "004.jbac", "004.jpg", "005.jbac", "005.jpg", "006.jbac", "006.jpg" },
+                    Directory.GetFiles(station.Images).Select(f => Path.GetFileName(f).Replace(batchNo, "")).OrderBy(f => f));
+                Assert.Equal(6, station.Server.Batches[batchNo].chartsScanned);
+                Assert.Equal(3, station.Shown.Count);
+                Assert.Equal("You scanned 6  charts \r\n\r\n Your batch number is " + batchNo, station.Shown.Last());
                 string sample = File.ReadAllText(Drivers + "Fjtwain/FTS/SAMPLE00.FTS");
                 Assert.Contains("InitialCount=4", sample);
                 Assert.Contains("EnableEndorse=1", sample);
                 Assert.Contains("EndorseString=ProStream 0010 0120 2611 0001 %05ud", sample);
+                // The row counts the charts of this pass.
+                station.Call("FTPTimer_Tick", null, null);
+                Station.Pump(() => station.Status(batchNo) == "Complete");
+                ProgressBar overall = station.Get<ProgressBar>("progressBar_Transfer");
+                Assert.Equal(overall.Maximum, overall.Value);
+
+                // Chart 2 alone again: the server keeps the higher count.
+                foreach (string page in Directory.GetFiles(Path.Combine(station.Root, "sources", "fi-7160")).Skip(2))
+                {
+                    File.Delete(page);
+                }
+                station.Get<TextBox>("textBox_StartingChart").Text = "2";
+                station.Click("button_ScanNow");
+                Assert.True(File.Exists(Path.Combine(station.Images, batchNo + "002.jbac")));
+                Assert.Equal(6, station.Server.Batches[batchNo].chartsScanned);
+                Assert.Equal(4, station.Shown.Count);
             }
         }
 
@@ -127,12 +139,13 @@ namespace RemoteScan.Tests
         [Fact]
         public void ScanNowWithoutClientAsksForOne()
         {
-            using (Station station = new Station())
+            // With the API down the client list stays empty and the station label holds no number.
+            using (Station station = new Station(serverUp: false))
             {
                 station.AddSource("fi-7160", 2);
                 station.Open();
                 station.Click("button_ScanNow");
-                Assert.Equal(new[] { "Please select a client." }, station.Shown);
+                Assert.Equal("Please select a client.", station.Shown.Last());
                 Assert.Empty(station.Server.Batches);
                 Assert.Empty(Directory.GetFiles(station.Images));
             }

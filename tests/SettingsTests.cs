@@ -35,9 +35,8 @@ namespace RemoteScan.Tests
                 station.Answer = box => Type(box, "0");
                 station.Open();
                 Assert.True(station.Form.IsDisposed);
-                // The exit's FormClosing showed a tray balloon; under Mono it is left to a
-                // finalizer that stalls the test domain's unload, so the icon is disposed here.
-                station.Get<NotifyIcon>("IniSysTray").Dispose();
+                // Load stopped at the prompt: no box or dialog came after it.
+                Assert.Single(station.Shown);
                 AppSettings saved = new AppSettings();
                 saved.Load();
                 Assert.Equal(0, saved.StationID);
