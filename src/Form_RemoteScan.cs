@@ -94,9 +94,9 @@ namespace RemoteScan
                     web.ShowDialog();
                 }
 
-                // On a first load where settings failed, stationSettings is still null here. The
-                // outer catch then ends Load before FTPTimer starts.
-                chkEnableImprinter.Visible = !stationSettings.defaultScanner.Contains("PaperStream");
+                // On a first load where settings failed, stationSettings is still null here, and
+                // the imprinter option stays shown.
+                chkEnableImprinter.Visible = stationSettings == null || !stationSettings.defaultScanner.Contains("PaperStream");
 
                 FTPTimer.Start();
 
@@ -332,7 +332,6 @@ namespace RemoteScan
                 // queued batch, and its value grows by one when a batch completes.
                 progressBar_Transfer.Maximum = (progressBar_Transfer.Maximum + 1);
                 addBatchProgressValue();
-                tableLayoutPanel_Transfer.RowCount++;
                 tableLayoutPanel_Transfer.ResumeLayout(false);
                 tableLayoutPanel_Transfer.PerformLayout();
             }
@@ -444,7 +443,7 @@ namespace RemoteScan
                 // value still leaves the local settings saved, while the API update is skipped.
                 appSettings.Save();
 
-                StationSettings stationSettings = new StationSettings();
+                stationSettings = stationSettings ?? new StationSettings();
                 stationSettings.stationID = appSettings.StationID;
                 stationSettings.ftpSite = textBox_FTPSite.Text.Trim();
                 stationSettings.ftpUserName = textBox_Username.Text.Trim();
@@ -757,6 +756,7 @@ namespace RemoteScan
                 if (controlToMove != null)
                 {
                     tableLayoutPanel_Transfer.Controls.Remove(controlToMove);
+                    controlToMove.Dispose();
                 }
             }
             for (int i = row; i < tableLayoutPanel_Transfer.RowCount; i++)

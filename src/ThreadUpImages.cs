@@ -87,9 +87,7 @@ namespace RemoteScan
                     }
                 });
 
-                postTask.Wait(new TimeSpan(0, 10, 0));
-
-                return postTask.Result;
+                return postTask.Wait(new TimeSpan(0, 10, 0)) && postTask.Result;
             }
             catch (Exception ex)
             {

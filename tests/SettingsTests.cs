@@ -64,6 +64,9 @@ namespace RemoteScan.Tests
             using (Station station = new Station())
             {
                 station.AddSource("fi-7160", 0);
+                // The loaded upload URL answers 404; the one saved below is the stand-in's own.
+                station.Server.Stations[1001].settings.ftpSite = station.Server.Url + "missing/";
+                station.AddChart("0010012026120004001", new byte[] { 1 }, new byte[] { 2 });
                 station.Open();
                 string folder = Path.Combine(station.Root, "other images");
                 station.Get<MaskedTextBox>("mskStartTime").Text = "08:00";
@@ -73,6 +76,7 @@ namespace RemoteScan.Tests
                 station.Get<CheckBox>("checkBox_UseSchedule").Checked = true;
                 station.Get<TextBox>("tb_FtpRetries").Text = "5";
                 station.Get<TextBox>("textBox_Username").Text = "scanner";
+                station.Get<TextBox>("textBox_FTPSite").Text = station.Server.Url;
                 station.Click("button_SaveSettings");
                 Assert.Empty(station.Shown);
 
@@ -88,6 +92,18 @@ namespace RemoteScan.Tests
                 Assert.Equal(5, sent.ftpRetries);
                 Assert.Equal("scanner", sent.ftpUserName);
                 Assert.Equal("North Clinic Scanning", sent.stationName);
+
+                // The waiting chart, moved into the new folder, goes to the saved upload URL, with
+                // the schedule off.
+                station.Get<CheckBox>("checkBox_UseSchedule").Checked = false;
+                Directory.CreateDirectory(folder);
+                foreach (string file in Directory.GetFiles(station.Images))
+                {
+                    File.Move(file, Path.Combine(folder, Path.GetFileName(file)));
+                }
+                station.Call("FTPTimer_Tick", null, null);
+                Station.Pump(() => station.Status("0010012026120004") == "Complete" || station.Status("0010012026120004") == "Timed Out");
+                Assert.Equal("Complete", station.Status("0010012026120004"));
             }
         }
 
