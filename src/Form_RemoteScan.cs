@@ -292,7 +292,7 @@ namespace RemoteScan
                 label.Location = new Point(4, 22);
                 label.Name = "LBatch_" + BatchNo;
                 label.Size = new Size(146, 20);
-                label.Text = BatchNo.ToString();
+                label.Text = BatchNo;
                 label.Tag = BatchNo;
                 label.MouseClick += new MouseEventHandler(tableLayoutPanel_Transfer_MouseClick);
                 label.TextAlign = ContentAlignment.MiddleCenter;
@@ -434,8 +434,8 @@ namespace RemoteScan
         {
             try
             {
-                appSettings.StartTime = mskStartTime.Text.ToString();
-                appSettings.EndTime = mskEndTime.Text.ToString();
+                appSettings.StartTime = mskStartTime.Text;
+                appSettings.EndTime = mskEndTime.Text;
                 appSettings.FileLocation = tb_FileLoc.Text;
                 appSettings.EndorserEnabled = chkEnableImprinter.Checked;
                 appSettings.UseSchedule = checkBox_UseSchedule.Checked;

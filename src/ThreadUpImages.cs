@@ -133,8 +133,7 @@ namespace RemoteScan
             {
                 if (this.totalRetries == 0)
                 {
-                    Exception exception = new Exception();
-                    throw exception;
+                    throw new Exception();
                 }
                 if (this.uploadChart(imagename))
                 {
