@@ -56,9 +56,9 @@ namespace RemoteScan
                 {
                     appSettings.Load();
                 }
-                catch (Exception j)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(j.Message, "Error");
+                    MessageBox.Show(ex.Message, "Error");
                 }
                 appSettings.StationID = getStationID();
                 appSettings.Save();
@@ -266,10 +266,10 @@ namespace RemoteScan
                     MessageBox.Show(string.Format("You scanned {0}  charts \r\n\r\n Your batch number is {1}", batch.chartsScanned, batch.batchNo));
                 }
             }
-            catch (Exception b)
+            catch (Exception ex)
             {
-                log.Debug(b);
-                MessageBox.Show(b.ToString());
+                log.Debug(ex);
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -362,8 +362,8 @@ namespace RemoteScan
                 if ((probar.Value + 1) >= probar.Maximum)
                 {
                     probar.Value = probar.Maximum;
-                    Control[] bar = tableLayoutPanel_Transfer.Controls.Find("LStatus_" + BatchNo, false);
-                    ((Label)bar[0]).Text = "Complete";
+                    Control[] statusLabel = tableLayoutPanel_Transfer.Controls.Find("LStatus_" + BatchNo, false);
+                    ((Label)statusLabel[0]).Text = "Complete";
                     progressBar_Transfer.Value = (progressBar_Transfer.Value + 1);
                 }
                 else
@@ -385,8 +385,8 @@ namespace RemoteScan
         {
             if (tableLayoutPanel_Transfer.Controls.Find("LStatus_" + BatchNo, false).Length != 0)
             {
-                Control[] bar = tableLayoutPanel_Transfer.Controls.Find("LStatus_" + BatchNo, false);
-                ((Label)bar[0]).Text = Status;
+                Control[] statusLabel = tableLayoutPanel_Transfer.Controls.Find("LStatus_" + BatchNo, false);
+                ((Label)statusLabel[0]).Text = Status;
             }
         }
 
@@ -615,19 +615,19 @@ namespace RemoteScan
                 }
                 else //transfer all pending batches
                 {
-                    foreach (Control i in tableLayoutPanel_Transfer.Controls)
+                    foreach (Control control in tableLayoutPanel_Transfer.Controls)
                     {
                         // Only rows added by addProgressBar have an underscore in the name and a
                         // Tag. The header labels have neither, so filtering them out keeps
-                        // i.Tag.ToString() from running on a null Tag.
-                        if (i.Name.Contains("_"))
+                        // control.Tag.ToString() from running on a null Tag.
+                        if (control.Name.Contains("_"))
                         {
                             // Each call starts at most one pending batch, and none while
                             // ThreadUpImages.isTransferring is set. The timer picks up the next
                             // batch on a later tick, every 15 seconds per the designer.
-                            if (i.Name == "LStatus_" + i.Tag.ToString() && i.Text == "Pending" && ThreadUpImages.isTransferring == false)
+                            if (control.Name == "LStatus_" + control.Tag.ToString() && control.Text == "Pending" && ThreadUpImages.isTransferring == false)
                             {
-                                ThreadUpImages upImages = new ThreadUpImages(stationSettings, appSettings, i.Tag.ToString());
+                                ThreadUpImages upImages = new ThreadUpImages(stationSettings, appSettings, control.Tag.ToString());
                                 upImages.InvokeForm = this;
                                 upImages.AddInvoker = addProgressValue;
                                 upImages.SetInvoker = SetProgressStatus;
@@ -636,9 +636,9 @@ namespace RemoteScan
                                 // lmiExit can only abort that one.
                                 Ftpthread = new Thread(upImages.upBatch);
 
-                                string[] images = Directory.GetFiles(appSettings.FileLocation, "*" + i.Tag.ToString() + "*"); //captures all files that match batch number, is later checked for type extension in ftp function
+                                string[] images = Directory.GetFiles(appSettings.FileLocation, "*" + control.Tag.ToString() + "*"); //captures all files that match batch number, is later checked for type extension in ftp function
 
-                                SetProgressStatus(i.Tag.ToString(), "Transfering");
+                                SetProgressStatus(control.Tag.ToString(), "Transfering");
                                 Ftpthread.Start();
                                 break;
                             }
@@ -891,10 +891,10 @@ namespace RemoteScan
 
         private void bt_FileChoose_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog FBResult = new FolderBrowserDialog();
-            if (FBResult.ShowDialog() == DialogResult.OK)
+            FolderBrowserDialog folderBrowser = new FolderBrowserDialog();
+            if (folderBrowser.ShowDialog() == DialogResult.OK)
             {
-                appSettings.FileLocation = FBResult.SelectedPath;
+                appSettings.FileLocation = folderBrowser.SelectedPath;
                 appSettings.Save();
                 Directory.CreateDirectory(this.appSettings.FileLocation);
                 tb_FileLoc.Text = appSettings.FileLocation;

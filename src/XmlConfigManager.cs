@@ -140,14 +140,14 @@ namespace RemoteScan
 
         private string getConfigFilePath()
         {
-            string a = Path.GetDirectoryName(Application.UserAppDataPath) + "\\appSet.xml";
+            string configFilePath = Path.GetDirectoryName(Application.UserAppDataPath) + "\\appSet.xml";
             // GetDirectoryName drops the version folder of UserAppDataPath, so all versions of the
             // tool share one appSet.xml.
-            StreamWriter sw = new StreamWriter(Path.GetDirectoryName(Application.UserAppDataPath) + "\\appSet.xml.tmp");
+            StreamWriter sw = new StreamWriter(configFilePath + ".tmp");
 
             try
             {
-                if (!File.Exists(a))
+                if (!File.Exists(configFilePath))
                 {
                     sw.Write(Properties.Settings.Default.defaultAppSetting);
                 }
@@ -155,7 +155,7 @@ namespace RemoteScan
                 {
                     sw.Close();
                     sw.Dispose();
-                    File.Delete(a + ".tmp");
+                    File.Delete(configFilePath + ".tmp");
                 }
             }
             catch (IOException ioe)
@@ -179,11 +179,11 @@ namespace RemoteScan
 
                 // The tmp file remains only when appSet.xml was missing; its defaults are moved
                 // into place so the real file only ever appears complete.
-                if (File.Exists(a + ".tmp"))
-                    File.Move(a + ".tmp", a);
+                if (File.Exists(configFilePath + ".tmp"))
+                    File.Move(configFilePath + ".tmp", configFilePath);
             }
             
-            return a;
+            return configFilePath;
         }
     }
 
